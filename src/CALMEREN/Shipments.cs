@@ -270,8 +270,8 @@ namespace CALMEREN
 
             using (SystemTrackerAdd systemTrackerAdd = new SystemTrackerAdd())
             {
-                DialogResult result = systemTrackerAdd.ShowDialog();
                 systemTrackerAdd.statusComboBox.SelectedItem = "SHIPPED";
+                DialogResult result = systemTrackerAdd.ShowDialog();
 
                 if (result == DialogResult.OK)
                 {
@@ -327,8 +327,8 @@ namespace CALMEREN
                 systemTrackerAdd.txtChain.Text = ChainName;
                 systemTrackerAdd.txtTrackingNum.Text = TrackingNumber;
 
-                DialogResult result = systemTrackerAdd.ShowDialog();
                 systemTrackerAdd.statusComboBox.SelectedItem = Status;
+                DialogResult result = systemTrackerAdd.ShowDialog();
 
                 if (result == DialogResult.OK)
                 {

@@ -7,7 +7,7 @@ using ZALTEREN;
 using CALMEREN;
 using System.Threading;
 using static CALMEREN.MainForm;
-using static CALMEREN.MainForm.DBConnection;
+using static CALMEREN.DBConnection;
 using static CALMEREN.LoginScreen;
 using System.Linq;
 

@@ -14,7 +14,7 @@ namespace CALMEREN
 
         private MySqlConnection _Connection;
         private readonly static object _locker = new object();
-        private String ConnStr = "server=203.0.113.10;database=BRARETEC;userid=portal_user;password=YOUR_PASSWORD";
+        private String ConnStr = System.Configuration.ConfigurationManager.ConnectionStrings["BRARETEC"].ConnectionString;
 
         
 
@@ -94,7 +94,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -235,7 +235,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -359,7 +359,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -414,7 +414,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -541,7 +541,7 @@ namespace CALMEREN
                     {
                         if (_Connection.State.ToString() == "Closed")
                             _Connection.Open();
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -582,7 +582,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -844,7 +844,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -896,7 +896,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@Customer", venueName.ToUpper().Trim()));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -926,7 +926,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CityName", cityName));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -978,7 +978,7 @@ namespace CALMEREN
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CustomerID", venueID));
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1015,7 +1015,7 @@ namespace CALMEREN
                     {
 
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1052,7 +1052,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1237,7 +1237,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1293,7 +1293,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1346,7 +1346,7 @@ namespace CALMEREN
                     {
                         cmd.Parameters.Add(new MySqlParameter("@Venue", venueName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@City", venueCity));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1397,7 +1397,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1476,7 +1476,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1513,7 +1513,7 @@ namespace CALMEREN
                         cmd.Parameters.Add(new MySqlParameter("@Venue", venueName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@City", venueCity.ToUpper()));
 
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                        
 
@@ -1618,7 +1618,7 @@ namespace CALMEREN
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode.ToUpper()));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1663,7 +1663,7 @@ namespace CALMEREN
                         cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@Venue", venue));
                         cmd.Parameters.Add(new MySqlParameter("@City", city));
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
                         {
@@ -1949,7 +1949,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
                         while (rdr.Read())
                         {
                             Logs info = new Logs
@@ -2030,7 +2030,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        MySqlDataReader rdr = cmd.ExecuteReader();
+                        using MySqlDataReader rdr = cmd.ExecuteReader();
                         while (rdr.Read())
                         {
                             SerialNumbers info = new SerialNumbers

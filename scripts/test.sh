@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# The test command: sets up the machine and a fresh test database, builds, and runs the xunit tests
+# under Mono inside Xvfb. Ends non-zero when a test fails.
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+bash "$root/scripts/setup.sh"
+mariadb -u root -e "DROP DATABASE IF EXISTS BRARETEC_TEST"
+bash "$root/db/setup.sh" BRARETEC_TEST
+
+dotnet build "$root/tests/ZALTEREN.Tests/ZALTEREN.Tests.csproj" -nologo -v q
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+cd "$root/tests/ZALTEREN.Tests/bin/Debug/net48"
+xvfb-run -a mono "$runner" ZALTEREN.Tests.dll -parallel none
