@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what the portal needs on a Debian machine (Mono, Xvfb, MariaDB) where it is missing,
+# Installs what the portal needs on a Debian machine (Mono, Xvfb, MariaDB, the desktop opener xdg-open) where it is missing,
 # starts MariaDB without systemd and sets up the BRARETEC database.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
@@ -8,6 +8,7 @@ need=""
 command -v mono >/dev/null || need="$need mono-complete"
 command -v xvfb-run >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
+command -v xdg-open >/dev/null || need="$need xdg-utils"
 command -v mariadb >/dev/null && [ -x /usr/sbin/mariadbd ] || need="$need mariadb-server"
 if [ -n "$need" ]; then
     apt-get update -q

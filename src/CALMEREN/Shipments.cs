@@ -187,11 +187,11 @@ namespace CALMEREN
             if (!string.IsNullOrEmpty(Carrier))
             {
                 if (Carrier == "UPS")
-                    Process.Start("https://www.ups.com/track?loc=en_US&tracknum=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString() + "&requester=WT/trackdetails");
+                    Process.Start("xdg-open", "https://www.ups.com/track?loc=en_US&tracknum=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString() + "&requester=WT/trackdetails");
                 else if (Carrier == "FEDEX")
-                    Process.Start("https://www.fedex.com/apps/fedextrack/?tracknumbers=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
+                    Process.Start("xdg-open", "https://www.fedex.com/apps/fedextrack/?tracknumbers=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
                 else if (Carrier == "USPS")
-                    Process.Start("https://tools.usps.com/go/TrackConfirmAction?tRef=fullpage&tLc=2&text28777=&tLabels=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
+                    Process.Start("xdg-open", "https://tools.usps.com/go/TrackConfirmAction?tRef=fullpage&tLc=2&text28777=&tLabels=" + shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
             }
         }
 

@@ -812,11 +812,13 @@ namespace CALMEREN
             bool success = false;
             lock (_locker)
             {
-                string sql = "INSERT INTO WeeklyReport Employee=@Employee, ";
+                string sql = "INSERT INTO WeeklyReport (Employee, Stats) VALUES (@Employee, @Stats)";
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
                 {
                     try
                     {
+                        cmd.Parameters.Add(new MySqlParameter("@Employee", _Employee));
+                        cmd.Parameters.Add(new MySqlParameter("@Stats", _Stats));
                         int result = cmd.ExecuteNonQuery();
                         if (result > 0)
                             success = true;
@@ -1471,11 +1473,12 @@ namespace CALMEREN
             int totalAMCs = 0;
             lock (_locker)
             {
-                string sql = "SELECT * FROM AMCs ORDER BY Venue ASC";
+                string sql = "SELECT * FROM AMCs WHERE Venue = @Venue";
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
                 {
                     try
                     {
+                        cmd.Parameters.Add(new MySqlParameter("@Venue", venueName));
                         using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
