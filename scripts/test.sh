@@ -10,4 +10,8 @@ bash "$root/db/setup.sh" BRARETEC_TEST
 dotnet build "$root/tests/ZALTEREN.Tests/ZALTEREN.Tests.csproj" -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd "$root/tests/ZALTEREN.Tests/bin/Debug/net48"
-xvfb-run -a mono "$runner" ZALTEREN.Tests.dll -parallel none
+status=0
+xvfb-run -a mono "$runner" ZALTEREN.Tests.dll -parallel none | tee xunit.log || status=$?
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' xunit.log |
+    while read -r total errors failed skipped; do echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed"; done
+exit $status
