@@ -8,7 +8,7 @@ mariadb -u root -e "DROP DATABASE IF EXISTS BRARETEC_TEST"
 bash "$root/db/setup.sh" BRARETEC_TEST
 
 dotnet build "$root/tests/ZALTEREN.Tests/ZALTEREN.Tests.csproj" -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd "$root/tests/ZALTEREN.Tests/bin/Debug/net48"
 status=0
 xvfb-run -a mono "$runner" ZALTEREN.Tests.dll -parallel none | tee xunit.log || status=$?
