@@ -7,6 +7,9 @@ bash "$root/scripts/setup.sh"
 
 dotnet build "$root/src/ZALTEREN.csproj" -nologo -v q
 cd "$root/src/bin/Debug/net48"
+# "Century Gothic" resolves to URW Gothic; amounts show "$" where the locale is C, POSIX or unset.
+export FONTCONFIG_FILE="$root/scripts/fonts.conf"
+case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 if [ -n "${DISPLAY:-}" ]; then
     exec mono ZALTEREN.exe
 else
