@@ -161,6 +161,11 @@ namespace CALMEREN
                         exists = exists + 1;
                         MessageBox.Show("BRARETEC For " + comboVenue.Text + " has been saved and copied to clipboard!", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
+                    else
+                    {
+                        MessageBox.Show("There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
 
 
@@ -174,6 +179,11 @@ namespace CALMEREN
                     {
                         exists = exists + 1;
                         MessageBox.Show("BRARETEC For " + comboVenue.Text + " has been saved and copied to clipboard!", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    }
+                    else
+                    {
+                        MessageBox.Show("There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
 
                 }

@@ -79,6 +79,20 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
+        public void J3_SaveBRARETEC_AFailedSaveIsShownAndTheFormStaysOpen()
+        {
+            BRARETEC braretec = Fill("GREEN", "Note");
+            Field<TextBox>(braretec, "txtSpokeWith").Text = new string('B', 300);
+
+            Messages = Run(() => Click(braretec, "btnSaveBRARETEC"), OK);
+
+            Assert.Equal(new[] { "There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP" }, Messages);
+            Assert.Empty(Rows("SELECT * FROM AMCs"));
+            Assert.Empty(Rows("SELECT * FROM CallReports"));
+            Assert.False(braretec.IsDisposed);
+        }
+
+        [Fact]
         public void J4_VenuesAndCities_CreateChooseAndColour()
         {
             Sql("INSERT INTO AMCs (Venue, City, State, LastDate, TotalAMCs, CurrentRating, PreviousRating1, Tech, CountryCode) " +

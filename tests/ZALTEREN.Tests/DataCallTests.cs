@@ -27,6 +27,11 @@ namespace ZALTEREN.Tests
             DBConnection.PettyCash entry = dbCon.GetPettyCash().Single();
             Assert.Equal(new object[] { 7, "STAMPS", 50.25, 12.5, "OFFICE", "JANE", "JOHN", new DateTime(2026, 12, 9, 14, 30, 0) },
                 new object[] { entry.Transaction_ID, entry.Description, entry.Deposit_Amount, entry.Withdraw_Amount, entry.Charged_To, entry.Recieved_By, entry.Approved_By, entry.Date });
+
+            Sql("INSERT INTO Shipments (ID, VenueName, CountryCode) VALUES (1, 'THE PUB', 'US')");
+            Assert.True(dbCon.UpdatePettyExpense(entry.id, 7, entry.Date, "postage", 50.25, 20, "office", "jane", "john"));
+            Assert.Equal(new object[] { "POSTAGE", 20.0 }, Rows("SELECT Description, Withdraw_Amount FROM PettyCash").Single());
+            Assert.Equal("THE PUB", Value("SELECT VenueName FROM Shipments"));
         }
 
         [Fact]
@@ -59,8 +64,10 @@ namespace ZALTEREN.Tests
             Assert.True(dbCon.UpdateUserPassword("new secret"));
             Assert.Equal("new secret", Value("SELECT Password FROM Users WHERE UserID = 1"));
 
-            Assert.True(dbCon.DeleteUser(2));
-            Assert.Equal(new[] { 1 }, dbCon.GetAllUsers().Select(u => u.UserID));
+            Assert.True(dbCon.DeleteUser(1));
+            Assert.Equal(new[] { 2 }, dbCon.GetAllUsers().Select(u => u.UserID));
+            Assert.True(dbCon.AddNewUser("mroe", "mary", "roe", "mary@example.com", "bars", "pw", "Ohio"));
+            Assert.Equal(new[] { 2, 3 }, dbCon.GetAllUsers().Select(u => u.UserID).OrderBy(id => id));
         }
 
         [Fact]

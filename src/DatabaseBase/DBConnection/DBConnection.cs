@@ -44,13 +44,13 @@ namespace CALMEREN
                         _Connection.Open();
              
                     }
+                    Console.WriteLine("Connected to Server");
                 }
-                catch
+                catch (Exception e)
                 {
-                    Console.WriteLine("Unable to connect to SQL Server");
+                    Console.WriteLine("Unable to connect to SQL Server: " + e.Message);
                 }
 
-                Console.WriteLine("Connected to Server");
                 
             }
 
@@ -183,25 +183,26 @@ namespace CALMEREN
             }
         }
 
-        public bool UpdatePettyExpense(int _id, string venue, string chain, string shipDate, string arriveDate, string _status, string _trackingNumber)
+        public bool UpdatePettyExpense(int _id, int _transaction_id, DateTime _date, string _description, double _deposit, double _withdraw, string _charged_to, string _received_by, string _approved_by)
         {
             bool success = false;
             lock (_locker)
             {
 
-                string sql = "UPDATE Shipments SET VenueName=@Venue, Chain=@Chain, ShipDate=@ShipDate, ArrivalDate=@ArrivalDate, Status = @Status, TrackingNumber = @TrackingNumber, Tech=@Tech WHERE ID = @ID";
+                string sql = "UPDATE PettyCash SET Transaction_ID=@Transaction_ID, Description=@Description, Deposit_Amount=@Deposit_Amount, Withdraw_Amount=@Withdraw_Amount, Charged_To=@Charged_To, Received_By=@Received_By, Approved_By=@Approved_By, Date=@Date WHERE id = @ID";
 
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
                 {
                     try
                     {
-                        cmd.Parameters.Add(new MySqlParameter("@Venue", venue.ToUpper()));
-                        cmd.Parameters.Add(new MySqlParameter("@Chain", chain));
-                        cmd.Parameters.Add(new MySqlParameter("@ShipDate", shipDate));
-                        cmd.Parameters.Add(new MySqlParameter("@ArrivalDate", arriveDate));
-                        cmd.Parameters.Add(new MySqlParameter("@Status", _status.ToUpper()));
-                        cmd.Parameters.Add(new MySqlParameter("@TrackingNumber", _trackingNumber.ToUpper()));
-                        cmd.Parameters.Add(new MySqlParameter("@Tech", ZALTEREN.Properties.Settings.Default.CurrentUser));
+                        cmd.Parameters.Add(new MySqlParameter("@Transaction_ID", _transaction_id));
+                        cmd.Parameters.Add(new MySqlParameter("@Description", _description.ToUpper()));
+                        cmd.Parameters.Add(new MySqlParameter("@Deposit_Amount", _deposit));
+                        cmd.Parameters.Add(new MySqlParameter("@Withdraw_Amount", _withdraw));
+                        cmd.Parameters.Add(new MySqlParameter("@Charged_To", _charged_to.ToUpper()));
+                        cmd.Parameters.Add(new MySqlParameter("@Received_By", _received_by.ToUpper()));
+                        cmd.Parameters.Add(new MySqlParameter("@Approved_By", _approved_by.ToUpper()));
+                        cmd.Parameters.Add(new MySqlParameter("@Date", _date));
                         cmd.Parameters.Add(new MySqlParameter("@ID", _id));
                         
                         int result = cmd.ExecuteNonQuery();
@@ -210,8 +211,7 @@ namespace CALMEREN
                         {
                             success = true;
                             
-                            Console.WriteLine(string.Format("Shipment tracker updated for ID# .: {0}", _id));
-                            Console.WriteLine(venue + " - " + chain + " | " + shipDate + " - " + arriveDate + " | " + _status + " | " + _trackingNumber);
+                            Console.WriteLine(string.Format("Petty expense updated for ID# .: {0}", _id));
                         }
                     }
                     catch (Exception e)
@@ -388,9 +388,9 @@ namespace CALMEREN
                             tmp.Add(info);
                         }
                     }
-                    catch
+                    catch (Exception e)
                     {
-                        
+                        Console.WriteLine("Could not retrieve users SQL DB.::::> " + e.Message);
                     }
                    
                     return tmp;
@@ -1081,11 +1081,11 @@ namespace CALMEREN
         //USERS
         public bool AddNewUser(string _userName, string _firstName, string _lastName, string _email, string _chain, string _password, string _location)
         {
-            int users = GetAllUsers().Count;
-
-            Console.WriteLine("Total users: {0}",users);
             lock (_locker)
             {
+                int users = GetAllUsers().Select(u => u.UserID).DefaultIfEmpty(0).Max();
+
+                Console.WriteLine("Highest user ID: {0}",users);
                 DateTime today = DateTime.Today;
                 string dt = today.ToString("d");
                 bool userExists = CheckUserExists(_userName, _email);
