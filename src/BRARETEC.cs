@@ -164,6 +164,7 @@ namespace CALMEREN
                     else
                     {
                         MessageBox.Show("There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        dbCon.CloseDbConnection();
                         return;
                     }
 
@@ -183,6 +184,7 @@ namespace CALMEREN
                     else
                     {
                         MessageBox.Show("There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        dbCon.CloseDbConnection();
                         return;
                     }
 

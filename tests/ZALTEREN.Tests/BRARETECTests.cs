@@ -84,9 +84,14 @@ namespace ZALTEREN.Tests
             BRARETEC braretec = Fill("GREEN", "Note");
             Field<TextBox>(braretec, "txtSpokeWith").Text = new string('B', 300);
 
+            System.IO.TextWriter stdout = System.Console.Out;
+            var console = new System.IO.StringWriter();
+            System.Console.SetOut(console);
             Messages = Run(() => Click(braretec, "btnSaveBRARETEC"), OK);
+            System.Console.SetOut(stdout);
 
             Assert.Equal(new[] { "There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP" }, Messages);
+            Assert.Contains("Connection closed", console.ToString());
             Assert.Empty(Rows("SELECT * FROM AMCs"));
             Assert.Empty(Rows("SELECT * FROM CallReports"));
             Assert.False(braretec.IsDisposed);
