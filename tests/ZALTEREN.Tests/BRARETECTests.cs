@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALMEREN;
@@ -84,11 +86,11 @@ namespace ZALTEREN.Tests
             BRARETEC braretec = Fill("GREEN", "Note");
             Field<TextBox>(braretec, "txtSpokeWith").Text = new string('B', 300);
 
-            System.IO.TextWriter stdout = System.Console.Out;
-            var console = new System.IO.StringWriter();
-            System.Console.SetOut(console);
+            TextWriter stdout = Console.Out;
+            var console = new StringWriter();
+            Console.SetOut(console);
             Messages = Run(() => Click(braretec, "btnSaveBRARETEC"), OK);
-            System.Console.SetOut(stdout);
+            Console.SetOut(stdout);
 
             Assert.Equal(new[] { "There was an error saving the BRARETEC to database.\n\nContact your Administrator ASAP" }, Messages);
             Assert.Contains("Connection closed", console.ToString());
