@@ -47,7 +47,7 @@ namespace CALMEREN
             this.DrawToBitmap(b, new Rectangle(0, 0, this.Width, this.Height));
             Bitmap bmpImage = new Bitmap(b);
             b = (Bitmap)bmpImage.Clone(new Rectangle(C.Location.X + borderWidth, C.Location.Y + titleHeight, C.Width, C.Height), bmpImage.PixelFormat);
-            C.BackgroundImage = (Image)b;
+            C.BackgroundImage = b;
             C.Visible = true;
         }
 
@@ -80,7 +80,7 @@ namespace CALMEREN
             }
             if(cnt > 0)
             {
-                DialogResult dr = MessageBox.Show($"You have {cnt} expenses that need description information.", "GALVIVIO PORTAL", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show($"You have {cnt} expenses that need description information.", "GALVIVIO PORTAL", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -770,7 +770,6 @@ namespace CALMEREN
         private void TransferAllVenues()
         {
             bool AlreadyLogged = false;
-            bool FoundLogged = false;
             DBConnection con = new DBConnection();
             con.GetDbConnection();
             List<Venues> venues = con.GetAllCompletedAMCs();

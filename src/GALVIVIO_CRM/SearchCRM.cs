@@ -55,8 +55,6 @@ namespace CALMEREN
         {
             if (e.RowIndex != -1 && e.ColumnIndex != -1)
             {
-                DataGridViewCell cell = (sender as DataGridView).Rows[e.RowIndex].Cells[e.ColumnIndex];
-                int rowindex = e.RowIndex;
                 int id = Convert.ToInt32(venuesGridView.Rows[e.RowIndex].Cells[0].Value);
                 int cityid = Convert.ToInt32(venuesGridView.Rows[e.RowIndex].Cells[1].Value);
 

@@ -177,7 +177,6 @@ namespace CALMEREN
 
             if (e.RowIndex != -1 && e.ColumnIndex != -1)
             {
-                DataGridViewCell cell = (sender as DataGridView).Rows[e.RowIndex].Cells[e.ColumnIndex];
                 int row = e.RowIndex;
                 string date = GetCell(row, 1);
                 string[] newDate = date.Split(' ');
@@ -348,7 +347,7 @@ namespace CALMEREN
                         }
                     }
 
-                    var date = Convert.ToDateTime(row.Cells[1].Value.ToString()).ToString($"u");
+                    var date = Convert.ToDateTime(row.Cells[1].Value.ToString()).ToString("u");
                     var cnfrm = con.ArchiveExpense(date,
                                                     row.Cells[2].Value.ToString(),
                                                     row.Cells[3].Value.ToString(),
@@ -416,7 +415,7 @@ namespace CALMEREN
                         }
                     }
 
-                    var date = Convert.ToDateTime(row.Cells[1].Value.ToString()).ToString($"u");
+                    var date = Convert.ToDateTime(row.Cells[1].Value.ToString()).ToString("u");
 
                     var cnfrm = con.ExpenseDelete(expenseID);
 
