@@ -209,14 +209,14 @@ namespace CALMEREN
 
             try
             {
-                bool addSystemLogResult = DBCon.UpdateShipment(Convert.ToInt32(shipmentsGridView.Rows[SelectedRow].Cells[0].Value),
+                bool updateShipmentResult = DBCon.UpdateShipment(Convert.ToInt32(shipmentsGridView.Rows[SelectedRow].Cells[0].Value),
                 shipmentsGridView.Rows[SelectedRow].Cells[1].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[2].Value.ToString(),
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[3].Value.ToString()).ToString("u"),
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[4].Value.ToString()).ToString("u"),
                 shipmentsGridView.Rows[SelectedRow].Cells[5].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
                 DBCon.CloseDbConnection();
 
-                if (addSystemLogResult)
+                if (updateShipmentResult)
                     RefreshShipments();
             }
             catch (Exception ex)
@@ -242,14 +242,14 @@ namespace CALMEREN
 
             try
             {
-                bool addSystemLogResult = DBCon.UpdateShipment(Convert.ToInt32(shipmentsGridView.Rows[SelectedRow].Cells[0].Value),
+                bool updateShipmentResult = DBCon.UpdateShipment(Convert.ToInt32(shipmentsGridView.Rows[SelectedRow].Cells[0].Value),
                 shipmentsGridView.Rows[SelectedRow].Cells[1].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[2].Value.ToString(),
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[3].Value.ToString()).ToString("U"),
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[4].Value.ToString()).ToString("U"),
                 shipmentsGridView.Rows[SelectedRow].Cells[5].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
                 DBCon.CloseDbConnection();
 
-                if (addSystemLogResult)
+                if (updateShipmentResult)
                     RefreshShipments();
             }
             catch (Exception ex)
@@ -344,7 +344,7 @@ namespace CALMEREN
                         DBConnection DBCon = new DBConnection();
                         DBCon.GetDbConnection();
 
-                        bool addShipmentsResult = DBCon.UpdateShipment(ShipmentID, shipmentVenueName, shipmentChainName,
+                        bool updateShipmentResult = DBCon.UpdateShipment(ShipmentID, shipmentVenueName, shipmentChainName,
                         shipmentDate, shipmentArriveDate,
                         statusdelivery, shipmentTrackingNumber);
                         DBCon.CloseDbConnection();

@@ -238,7 +238,7 @@ namespace CALMEREN
                             lines.Add(line);
                         }
 
-                        File.WriteAllLines("weeklystats.csv", lines);
+                        File.WriteAllLines(filePath, lines);
                     }
                 }
                 catch (Exception ex)
@@ -460,9 +460,9 @@ namespace CALMEREN
         private void button2_Click(object sender, EventArgs e)
         {
             DateTime currentDate = DateTime.Now;
-            int maxsCompleted = Convert.ToInt32(weeklyStatsGridView.Rows[3].Cells[string.Format("Col{0}", currentDate.DayOfWeek)].Value);
-            maxsCompleted += 1;
-            weeklyStatsGridView[string.Format("Col{0}", currentDate.DayOfWeek), 3].Value = maxsCompleted;
+            int trainings = Convert.ToInt32(weeklyStatsGridView.Rows[3].Cells[string.Format("Col{0}", currentDate.DayOfWeek)].Value);
+            trainings += 1;
+            weeklyStatsGridView[string.Format("Col{0}", currentDate.DayOfWeek), 3].Value = trainings;
             WriteWeeklyStats();
         }
 

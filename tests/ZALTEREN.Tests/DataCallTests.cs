@@ -26,7 +26,7 @@ namespace ZALTEREN.Tests
 
             DBConnection.PettyCash entry = dbCon.GetPettyCash().Single();
             Assert.Equal(new object[] { 7, "STAMPS", 50.25, 12.5, "OFFICE", "JANE", "JOHN", new DateTime(2026, 12, 9, 14, 30, 0) },
-                new object[] { entry.Transaction_ID, entry.Description, entry.Deposit_Amount, entry.Withdraw_Amount, entry.Charged_To, entry.Recieved_By, entry.Approved_By, entry.Date });
+                new object[] { entry.Transaction_ID, entry.Description, entry.Deposit_Amount, entry.Withdraw_Amount, entry.Charged_To, entry.Received_By, entry.Approved_By, entry.Date });
 
             Sql("INSERT INTO Shipments (ID, VenueName, CountryCode) VALUES (1, 'THE PUB', 'US')");
             Assert.True(dbCon.UpdatePettyExpense(entry.id, 7, entry.Date, "postage", 50.25, 20, "office", "jane", "john"));

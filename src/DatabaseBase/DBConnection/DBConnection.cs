@@ -107,7 +107,7 @@ namespace CALMEREN
                                 Deposit_Amount =Convert.ToDouble(rdr["Deposit_Amount"]),
                                 Withdraw_Amount = Convert.ToDouble(rdr["Withdraw_Amount"]),
                                 Charged_To = rdr["Charged_To"].ToString(),
-                                Recieved_By = rdr["Received_By"].ToString(),
+                                Received_By = rdr["Received_By"].ToString(),
                                 Approved_By = rdr["Approved_By"].ToString(),
                                 Date = Convert.ToDateTime(rdr["Date"].ToString())
                             };
@@ -1083,9 +1083,9 @@ namespace CALMEREN
         {
             lock (_locker)
             {
-                int users = GetAllUsers().Select(u => u.UserID).DefaultIfEmpty(0).Max();
+                int lastUserID = GetAllUsers().Select(u => u.UserID).DefaultIfEmpty(0).Max();
 
-                Console.WriteLine("Highest user ID: {0}",users);
+                Console.WriteLine("Highest user ID: {0}",lastUserID);
                 DateTime today = DateTime.Today;
                 string dt = today.ToString("d");
                 bool userExists = CheckUserExists(_userName, _email);
@@ -1118,7 +1118,7 @@ namespace CALMEREN
                 {
                     try
                     {
-                        cmd.Parameters.Add(new MySqlParameter("@UserID", users + 1));
+                        cmd.Parameters.Add(new MySqlParameter("@UserID", lastUserID + 1));
                         cmd.Parameters.Add(new MySqlParameter("@Username", _userName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@Firstname", _firstName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@Lastname", _lastName.ToUpper()));
@@ -1135,7 +1135,7 @@ namespace CALMEREN
                         if (result > 0)
                         {
                             success = true;
-                            Console.WriteLine("User created. ID:{0} - User: {1}", (users + 1), _userName);
+                            Console.WriteLine("User created. ID:{0} - User: {1}", (lastUserID + 1), _userName);
                         }
                     }
                     catch (Exception e)
@@ -2079,7 +2079,7 @@ namespace CALMEREN
             public double Deposit_Amount { get; set; }
             public double Withdraw_Amount { get; set; }
             public string Charged_To { get; set; }
-            public string Recieved_By { get; set; }
+            public string Received_By { get; set; }
             public string Approved_By { get; set; }
             public DateTime Date { get; set; }
 
