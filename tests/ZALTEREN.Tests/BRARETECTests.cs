@@ -34,7 +34,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J3_SaveBRARETEC_FirstSaveInsertsTheRating()
+        public void SaveBRARETEC_FirstSaveInsertsTheRating()
         {
             BRARETEC braretec = Fill("GREEN", "All good at the pub");
 
@@ -53,7 +53,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J3_SaveBRARETEC_SecondSaveMovesTheOldRatingAndShiftsTheHistory()
+        public void SaveBRARETEC_SecondSaveMovesTheOldRatingAndShiftsTheHistory()
         {
             BRARETEC first = Fill("GREEN", "First call");
             Run(() => Click(first, "btnSaveBRARETEC"), OK);
@@ -68,7 +68,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J3_SaveBRARETEC_ABlankFieldIsRefused()
+        public void SaveBRARETEC_ABlankFieldIsRefused()
         {
             BRARETEC braretec = Fill("GREEN", "Note");
             Field<TextBox>(braretec, "txtQ7").Text = "";
@@ -81,7 +81,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J3_SaveBRARETEC_AFailedSaveIsShownAndTheFormStaysOpen()
+        public void SaveBRARETEC_AFailedSaveIsShownAndTheFormStaysOpen()
         {
             BRARETEC braretec = Fill("GREEN", "Note");
             Field<TextBox>(braretec, "txtSpokeWith").Text = new string('B', 300);
@@ -100,7 +100,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J4_VenuesAndCities_CreateChooseAndColour()
+        public void VenuesAndCities_CreateChooseAndColour()
         {
             Sql("INSERT INTO AMCs (Venue, City, State, LastDate, TotalAMCs, CurrentRating, PreviousRating1, Tech, CountryCode) " +
                 "VALUES ('THE PUB', 'SPRINGFIELD', 'Ohio', '2026-11-01 10:00:00Z', 2, 'RED', 'GOLD', 'JDOE', 'US')");
@@ -133,7 +133,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J4_VenuesAndCities_DuplicatesAreRefused()
+        public void VenuesAndCities_DuplicatesAreRefused()
         {
             BRARETEC braretec = Open<BRARETEC>(mf, "braretecMenu");
 
@@ -148,7 +148,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J5_AddToHTR_SavesTheVenueWithTheReason()
+        public void AddToHTR_SavesTheVenueWithTheReason()
         {
             BRARETEC braretec = Open<BRARETEC>(mf, "braretecMenu");
             Choose(braretec, "comboVenue", "THE PUB");
@@ -167,7 +167,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J5_AddToHTR_NeedsAVenueAndAReason()
+        public void AddToHTR_NeedsAVenueAndAReason()
         {
             BRARETEC braretec = Open<BRARETEC>(mf, "braretecMenu");
 

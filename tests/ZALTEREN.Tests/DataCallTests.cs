@@ -20,7 +20,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J12_PettyCash_AnAddedEntryComesBack()
+        public void PettyCash_AnAddedEntryComesBack()
         {
             Assert.True(dbCon.AddPettyExpense(7, new DateTime(2026, 12, 9, 14, 30, 0), "stamps", 50.25, 12.5, "office", "jane", "john"));
 
@@ -35,7 +35,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J13_HardToReach_AddedRowsComeBackAndARemovedOneIsGone()
+        public void HardToReach_AddedRowsComeBackAndARemovedOneIsGone()
         {
             string date = DateTime.Now.ToString("u");
             Assert.True(dbCon.AddHardToReach("THE PUB", "SPRINGFIELD", "US", "BOB", "Never answers", "jdoe", date, date));
@@ -49,7 +49,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J14_Users_AddLogInChangePasswordAndDelete()
+        public void Users_AddLogInChangePasswordAndDelete()
         {
             AddUser("JDOE", "secret", "NO");
 
@@ -71,7 +71,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J14_Users_AnExistingNameOrEmailIsRefused()
+        public void Users_AnExistingNameOrEmailIsRefused()
         {
             AddUser("JDOE", "secret", "NO");
             bool sameName = true, sameEmail = true;
@@ -89,7 +89,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J15_Logs_AnAddedEventComesBack()
+        public void Logs_AnAddedEventComesBack()
         {
             Assert.True(dbCon.AddToLogs("JANE DOE", "Logged in"));
 
@@ -99,7 +99,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J16_SerialNumbers_ComeBackWithTheirFields()
+        public void SerialNumbers_ComeBackWithTheirFields()
         {
             Sql("INSERT INTO SerialNumbers (ODSN, BCMSN, Venue, ActivationCode, ActivationDate, CountryCode, Tech, Comments, InUse) " +
                 "VALUES ('OD-1', 'BCM-1', 'THE PUB', 'ACT-1', '2026-12-01', 'US', 'JDOE', 'spare', 'YES')");
@@ -110,7 +110,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J17_WeeklyStats_AreStored()
+        public void WeeklyStats_AreStored()
         {
             Assert.True(dbCon.AddWeeklyStats("JANE DOE", "Calls Out:,1,2,0,0,0,0,0"));
 
@@ -118,7 +118,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J18_VenueUpkeep_DuplicatesTotalsRenameAndCities()
+        public void VenueUpkeep_DuplicatesTotalsRenameAndCities()
         {
             foreach (string venue in new[] { "THE PUB", "THE PUB", "MOES" })
                 Sql($"INSERT INTO AMCs (Venue, City, State, TotalAMCs, Tech, CountryCode) VALUES ('{venue}', 'SPRINGFIELD', 'Ohio', {venue.Length}, 'JDOE', 'US')");

@@ -45,7 +45,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J8_ExpenseReport_AManagerSeesAllAndReadsAnExpense()
+        public void ExpenseReport_AManagerSeesAllAndReadsAnExpense()
         {
             ExpenseReport report = OpenReport("YES");
             DataGridView grid = Field<DataGridView>(report, "expenseGridView");
@@ -72,7 +72,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J8_ExpenseReport_OthersSeeTheirOwnAndAddMissingDescriptions()
+        public void ExpenseReport_OthersSeeTheirOwnAndAddMissingDescriptions()
         {
             ExpenseReport report = OpenReport("NO");
             DataGridView grid = Field<DataGridView>(report, "expenseGridView");
@@ -90,7 +90,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J8_ExpenseReport_RightClickMarksAndDeletes()
+        public void ExpenseReport_RightClickMarksAndDeletes()
         {
             ExpenseReport report = OpenReport("YES");
             DataGridView grid = Field<DataGridView>(report, "expenseGridView");
@@ -107,7 +107,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J9_ExpenseArchive_ListsWhatArchiveMoved()
+        public void ExpenseArchive_ListsWhatArchiveMoved()
         {
             Sql("INSERT INTO ArchivedExpenses (date, employee, vendor, type, description, amount, username, payback, note) " +
                 "VALUES ('2026-01-05 09:00:00Z', 'JOHN ROE', 'MOTEL', 'CARD', 'STAY', 80, 'JROE', 'NO', '')");

@@ -25,7 +25,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J6_BRARETECList_ListsFiltersAndReads()
+        public void BRARETECList_ListsFiltersAndReads()
         {
             AddRating("THE PUB", "GREEN", DateTime.Now, "Pub note");
             AddRating("MOES TAVERN", "RED", DateTime.Now.AddDays(-40), "Moe note");
@@ -65,7 +65,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J11_SearchCRM_ListsTheVenuesOfTheChosenCountry()
+        public void SearchCRM_ListsTheVenuesOfTheChosenCountry()
         {
             AddVenue("THE PUB", "SPRINGFIELD");
             string[] rows = null;

@@ -9,7 +9,7 @@ namespace ZALTEREN.Tests
     public class LoginTests : PortalTest
     {
         [Fact]
-        public void J1_LogIn_OpensTheMainWindowWithTheDashboard()
+        public void LogIn_OpensTheMainWindowWithTheDashboard()
         {
             AddUser("JDOE", "secret", "YES");
             Sql("INSERT INTO Expenses (date, employee, vendor, type, description, amount, username, NeedsDescription) " +
@@ -29,7 +29,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J1_LogIn_WrongPasswordIsRefused()
+        public void LogIn_WrongPasswordIsRefused()
         {
             AddUser("JDOE", "secret", "YES");
 
@@ -42,7 +42,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J2_IdleTimer_LogsOutBackToTheLoginWindow()
+        public void IdleTimer_LogsOutBackToTheLoginWindow()
         {
             AddUser("JDOE", "secret", "NO");
             MainForm mf = LogIn("jdoe", "secret");

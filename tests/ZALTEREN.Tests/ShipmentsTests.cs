@@ -25,7 +25,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J7_Shipments_RescanAddAndEdit()
+        public void Shipments_RescanAddAndEdit()
         {
             AddShipment("LATE BAR", "SHIPPED", DateTime.Today.AddDays(-2), "1Z0000000000000001", "US");
             AddShipment("DONE BAR", "DELIVERED", DateTime.Today.AddDays(-2), "123456789012", "US");
@@ -73,7 +73,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J7_Shipments_MarkDeliveredCopyAndTrack()
+        public void Shipments_MarkDeliveredCopyAndTrack()
         {
             AddShipment("THE PUB", "SHIPPED", DateTime.Today.AddDays(3), "1Z0000000000000001", "US");
             string opener = Path.Combine(Path.GetTempPath(), "galvivio-opener");
@@ -99,7 +99,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J7_Shipments_CarrierFollowsTheTrackingNumberLength()
+        public void Shipments_CarrierFollowsTheTrackingNumberLength()
         {
             Shipments shipments = new Shipments();
             var carriers = new[] { 17, 18, 12, 13, 22, 10 }.Select(length =>

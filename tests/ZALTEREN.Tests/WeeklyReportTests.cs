@@ -33,7 +33,7 @@ namespace ZALTEREN.Tests
         int Stat(WeeklyReport weekly, int row) => Convert.ToInt32(weekly.weeklyStatsGridView.Rows[row].Cells[today].Value);
 
         [Fact]
-        public void J10_WeeklyReport_CallInIsSavedAndCounted()
+        public void WeeklyReport_CallInIsSavedAndCounted()
         {
             WeeklyReport weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
             Assert.Equal(6, File.ReadAllLines("weeklystats.csv").Length);
@@ -64,7 +64,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J10_WeeklyReport_CallOutAndEmailOnly()
+        public void WeeklyReport_CallOutAndEmailOnly()
         {
             WeeklyReport weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
             bool[] boxes = null;
@@ -84,7 +84,7 @@ namespace ZALTEREN.Tests
         }
 
         [Fact]
-        public void J10_WeeklyReport_IncreaseDecreaseAndZeroOut()
+        public void WeeklyReport_IncreaseDecreaseAndZeroOut()
         {
             WeeklyReport weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
             weekly.CurrentRow = 5;
