@@ -45,6 +45,7 @@ namespace CALMEREN
                     comboCity.Items.Add(cityList[i].VenueCity);
                 }
             }
+            dbCon.CloseDbConnection();
         }
 
         public void GetAllVenues()
@@ -60,7 +61,7 @@ namespace CALMEREN
                     comboVenue.Items.Add(venueList[i].VenueName);
                 }
             }
-
+            dbCon.CloseDbConnection();
         }
 
         private void label1_Click(object sender, EventArgs e)
@@ -106,7 +107,7 @@ namespace CALMEREN
             {
                 System.Console.WriteLine("BLANK FORM SOMEWHERE");
                 MessageBox.Show("Please complete all fields", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                
+                dbCon.CloseDbConnection();
             }
             else
             {
@@ -147,6 +148,7 @@ namespace CALMEREN
                             else
                             {
                                 MessageBox.Show("There was an error moving the old information to database.\n\nOld Rating Move Error\n\nContact your Administrator ASAP", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                dbCon.CloseDbConnection();
                                 return;
                             }
                         }
@@ -268,6 +270,7 @@ namespace CALMEREN
                             if(comboCity.GetItemText(comboCity.Items[h]).ToUpper() == newCity.ToUpper())
                             {
                                 MessageBox.Show("That city already exists, please select it from the list.", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                dbCon.CloseDbConnection();
                                 return;
                             }
                         }
@@ -287,6 +290,7 @@ namespace CALMEREN
                         dbCon.UpdateLocationsLink(dbCon.GetVenueID(comboVenue.Text), exists);
                         System.Console.WriteLine("adding venue to existing city: {0}", newCity);
                     }
+                    dbCon.CloseDbConnection();
                 }
                 GetAllCities();
             }
@@ -337,11 +341,13 @@ namespace CALMEREN
                 if(exists)
                 {
                     MessageBox.Show("That venue already exists", "GALVIVIO BRARETEC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    dbCon.CloseDbConnection();
                     return; 
                 }
                 
                 dbCon.AddVenueToDB(newVenue.ToUpper().Trim());
             }
+            dbCon.CloseDbConnection();
             GetAllVenues();
             comboVenue.SelectedText = newVenue.ToUpper().Trim();
 
@@ -525,7 +531,7 @@ namespace CALMEREN
             comboState.Items.Add("Virginia");
             comboState.Items.Add("Washington");
             comboState.Items.Add("West Virginia");
-            comboState.Items.Add("Wisonsin");
+            comboState.Items.Add("Wisconsin");
             comboState.Items.Add("Wyoming");
             comboState.Items.Add("Canada");
             comboState.Items.Add("Jamaica");

@@ -261,6 +261,7 @@ namespace CALMEREN
             db.GetDbConnection();
 
             string getBRARETEC = db.GetBRARETECNote(chosenVenue, chosenCity);
+            db.CloseDbConnection();
 
             BRARETECReport read = new BRARETECReport();
 
@@ -454,6 +455,7 @@ namespace CALMEREN
             db.GetDbConnection();
 
             List<Venues> venuesList = db.GetAllCompletedAMCs();
+            db.CloseDbConnection();
 
             int red, orange, green, gold; // ints for counting single ratings
             int billing = 0; // total AMCs

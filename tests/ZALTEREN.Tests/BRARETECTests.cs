@@ -55,6 +55,8 @@ namespace ZALTEREN.Tests
         [Fact]
         public void SaveBRARETEC_SecondSaveMovesTheOldRatingAndShiftsTheHistory()
         {
+            Sql("INSERT INTO AMCs (Venue, City, State, LastDate, TotalAMCs, CurrentRating, Tech, CountryCode) " +
+                "VALUES ('THE PUB', 'SPRINGFIELD', 'Otago', '2026-11-01 10:00:00Z', 4, 'GOLD', 'KIWI', 'NZ')");
             BRARETEC first = Fill("GREEN", "First call");
             Run(() => Click(first, "btnSaveBRARETEC"), OK);
             BRARETEC second = Fill("RED", "Second call");
@@ -62,9 +64,10 @@ namespace ZALTEREN.Tests
 
             Assert.Equal(new object[] { "THE PUB", "SPRINGFIELD", "GREEN" }, Rows("SELECT Venue, City, Rating FROM OLD_AMCs").Single());
             Assert.StartsWith("First call", Value("SELECT BRARETECNote FROM OLD_AMCs"));
-            object[] amc = Rows("SELECT CurrentRating, PreviousRating1, PreviousRating2, TotalAMCs, BRARETECNote FROM AMCs").Single();
+            object[] amc = Rows("SELECT CurrentRating, PreviousRating1, PreviousRating2, TotalAMCs, BRARETECNote FROM AMCs WHERE CountryCode = 'US'").Single();
             Assert.Equal(new object[] { "RED", "GREEN", "", 2 }, amc.Take(4));
             Assert.StartsWith("Second call", (string)amc[4]);
+            Assert.Equal(new object[] { "GOLD", 4, "KIWI" }, Rows("SELECT CurrentRating, TotalAMCs, Tech FROM AMCs WHERE CountryCode = 'NZ'").Single());
         }
 
         [Fact]
@@ -73,7 +76,7 @@ namespace ZALTEREN.Tests
             BRARETEC braretec = Fill("GREEN", "Note");
             Field<TextBox>(braretec, "txtQ7").Text = "";
 
-            Messages = Run(() => Click(braretec, "btnSaveBRARETEC"), OK);
+            Assert.Equal(0, Unclosed(() => Messages = Run(() => Click(braretec, "btnSaveBRARETEC"), OK)));
 
             Assert.Equal(new[] { "Please complete all fields" }, Messages);
             Assert.Empty(Rows("SELECT * FROM AMCs"));
@@ -104,14 +107,16 @@ namespace ZALTEREN.Tests
         {
             Sql("INSERT INTO AMCs (Venue, City, State, LastDate, TotalAMCs, CurrentRating, PreviousRating1, Tech, CountryCode) " +
                 "VALUES ('THE PUB', 'SPRINGFIELD', 'Ohio', '2026-11-01 10:00:00Z', 2, 'RED', 'GOLD', 'JDOE', 'US')");
-            BRARETEC braretec = Open<BRARETEC>(mf, "braretecMenu");
+            BRARETEC braretec = null;
+            Assert.Equal(0, Unclosed(() => braretec = Open<BRARETEC>(mf, "braretecMenu")));
+            Assert.Contains("Wisconsin", Field<ComboBox>(braretec, "comboState").Items.Cast<string>());
 
-            Run(() => Click(braretec, "btnCreateNewVenue"), Type("new bar"));
+            Assert.Equal(0, Unclosed(() => Run(() => Click(braretec, "btnCreateNewVenue"), Type("new bar"))));
             Assert.Equal("US", Value("SELECT CountryCode FROM Customers WHERE Customer = 'NEW BAR'"));
             Assert.Contains("NEW BAR", Field<ComboBox>(braretec, "comboVenue").Items.Cast<string>());
 
-            Choose(braretec, "comboVenue", "NEW BAR");
-            Run(() => Click(braretec, "btnCreateNewCity"), Type("Shelbyville"));
+            Assert.Equal(0, Unclosed(() => Choose(braretec, "comboVenue", "NEW BAR")));
+            Assert.Equal(0, Unclosed(() => Run(() => Click(braretec, "btnCreateNewCity"), Type("Shelbyville"))));
             Assert.Equal(new object[] { "SHELBYVILLE" }, Rows("SELECT City FROM Cities JOIN Locations ON Locations.LocationID = Cities.ID " +
                 "JOIN Customers ON Customers.ID = Locations.CustomerID WHERE Customer = 'NEW BAR'").Single());
             Assert.Equal(new[] { "SHELBYVILLE" }, Field<ComboBox>(braretec, "comboCity").Items.Cast<string>());
@@ -137,9 +142,12 @@ namespace ZALTEREN.Tests
         {
             BRARETEC braretec = Open<BRARETEC>(mf, "braretecMenu");
 
-            Messages = Run(() => Click(braretec, "btnCreateNewVenue"), Type("the pub"), OK);
-            Choose(braretec, "comboVenue", "THE PUB");
-            Messages.AddRange(Run(() => Click(braretec, "btnCreateNewCity"), Type("springfield"), OK));
+            Assert.Equal(0, Unclosed(() =>
+            {
+                Messages = Run(() => Click(braretec, "btnCreateNewVenue"), Type("the pub"), OK);
+                Choose(braretec, "comboVenue", "THE PUB");
+                Messages.AddRange(Run(() => Click(braretec, "btnCreateNewCity"), Type("springfield"), OK));
+            }));
 
             Assert.Equal(new[] { "That venue already exists", "That city already exists, please select it from the list." }, Messages);
             Assert.Equal("1", Value("SELECT COUNT(*) FROM Customers"));

@@ -30,7 +30,7 @@ namespace ZALTEREN.Tests
             AddRating("THE PUB", "GREEN", DateTime.Now, "Pub note");
             AddRating("MOES TAVERN", "RED", DateTime.Now.AddDays(-40), "Moe note");
             AddRating("THE OTHER PUB", "RED", DateTime.Now.AddDays(-41), "Other note");
-            Sql("INSERT INTO AMCs (Venue, CurrentRating, LastDate, CountryCode) VALUES ('KIWI BAR', 'GOLD', '2026-01-01 10:00:00Z', 'NZ')");
+            Sql("INSERT INTO AMCs (Venue, City, CurrentRating, LastDate, CountryCode, BRARETECNote) VALUES ('THE OTHER PUB', 'SPRINGFIELD', 'GOLD', '2026-01-01 10:00:00Z', 'NZ', 'Kiwi note')");
 
             VenueList list = Open<VenueList>(mf, "venueListMenu");
             DataGridView grid = Field<DataGridView>(list, "venuesGridView");
@@ -54,9 +54,10 @@ namespace ZALTEREN.Tests
             Click(list, "btnPercentages");
             Console.SetOut(stdout);
             Assert.Contains("Redz: 2 - Orangez: 0 - Greenz: 1 - Goldz: 0", console.ToString());
+            Assert.Contains("Connection closed", console.ToString());
 
             list.SelectedRow = RowOf(grid, 0, "THE OTHER PUB");
-            Click(list, "readBRARETECToolStripMenuItem");
+            Assert.Equal(0, Unclosed(() => Click(list, "readBRARETECToolStripMenuItem")));
             BRARETECReport report = Application.OpenForms.OfType<BRARETECReport>().Single();
             Assert.Equal("Other note", report.txtAMCreport.Text);
             Assert.Equal(Color.Red, report.txtAMCreport.BackColor);

@@ -2,8 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using CALMEREN;
@@ -145,6 +147,7 @@ namespace ZALTEREN.Tests
 
         protected static readonly Action<Form> OK = form => form.DialogResult = DialogResult.OK;
         protected static readonly Action<Form> Yes = form => form.DialogResult = DialogResult.Yes;
+        protected static readonly Action<Form> No = form => form.DialogResult = DialogResult.No;
 
         // Types into an InputBox and presses OK.
         protected static Action<Form> Type(string text) => form =>
@@ -161,6 +164,17 @@ namespace ZALTEREN.Tests
                 Thread.Sleep(25);
             }
             Assert.True(done());
+        }
+
+        // Runs action and returns how many database connections it opened and left open.
+        protected static int Unclosed(Action action)
+        {
+            TextWriter stdout = Console.Out;
+            var console = new StringWriter();
+            Console.SetOut(console);
+            try { action(); } finally { Console.SetOut(stdout); }
+            string log = console.ToString();
+            return Regex.Matches(log, "Connected to Server").Count - Regex.Matches(log, "Connection closed").Count;
         }
 
         protected static int RowOf(DataGridView grid, int cell, string value)

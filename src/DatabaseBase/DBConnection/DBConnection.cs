@@ -1258,6 +1258,7 @@ namespace CALMEREN
                     catch (Exception e)
                     {
                         Console.WriteLine(e.Message);
+                        exists = true; // unable to check: refuse rather than risk a duplicate
                     }
                     for (int i = 0; i < tmp.Count; i++)
                     {
@@ -1340,7 +1341,7 @@ namespace CALMEREN
                                      "      AMCs.State\r\n" +
                         "FROM AMCs\r\n" +
                         "WHERE Venue = @Venue\r\n" +
-                        "AND City = @City";
+                        "AND City = @City AND CountryCode = @CountryCode";
 
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
                 {
@@ -1348,6 +1349,7 @@ namespace CALMEREN
                     {
                         cmd.Parameters.Add(new MySqlParameter("@Venue", venueName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@City", venueCity));
+                        cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
                         using MySqlDataReader rdr = cmd.ExecuteReader();
 
                         while (rdr.Read())
@@ -1508,13 +1510,14 @@ namespace CALMEREN
             {
                 string sql = "SELECT AMCs.Venue, AMCs.City, AMCs.BRARETECNote\r\n" +
                     "FROM AMCs \r\n" +
-                    "WHERE Venue = @Venue AND City = @City";
+                    "WHERE Venue = @Venue AND City = @City AND CountryCode = @CountryCode";
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
                 {
                     try
                     {
                         cmd.Parameters.Add(new MySqlParameter("@Venue", venueName.ToUpper()));
                         cmd.Parameters.Add(new MySqlParameter("@City", venueCity.ToUpper()));
+                        cmd.Parameters.Add(new MySqlParameter("@CountryCode", ZALTEREN.Properties.Settings.Default.CountryCode));
 
                         using MySqlDataReader rdr = cmd.ExecuteReader();
 
@@ -1823,7 +1826,7 @@ namespace CALMEREN
                 string sql =
                     "UPDATE AMCs\r\n" +
                     "SET Venue=@Venue,City=@City,State=@State,LastContact=@LastContact,LastDate=@LastDate,TotalAMCs=@TotalAMCs,CurrentRating=@CurrentRating,Tech=@Tech,CountryCode=@CountryCode,PreviousRating1=@PreviousRating1,PreviousRating2=@PreviousRating2,PreviousRating3=@PreviousRating3,PreviousRating4=@PreviousRating4,PreviousRating5=@PreviousRating5,BRARETECNote=@BRARETECNote\r\n" +
-                    "WHERE Venue=@Venue AND City=@City";
+                    "WHERE Venue=@Venue AND City=@City AND CountryCode=@CountryCode";
 
                 preCount++;
                 using (MySqlCommand cmd = new MySqlCommand(sql, _Connection))
