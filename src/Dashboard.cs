@@ -46,7 +46,9 @@ namespace CALMEREN
             Bitmap b = new Bitmap(this.Width, this.Height);
             this.DrawToBitmap(b, new Rectangle(0, 0, this.Width, this.Height));
             Bitmap bmpImage = new Bitmap(b);
+            b.Dispose();
             b = (Bitmap)bmpImage.Clone(new Rectangle(C.Location.X + borderWidth, C.Location.Y + titleHeight, C.Width, C.Height), bmpImage.PixelFormat);
+            bmpImage.Dispose();
             C.BackgroundImage = b;
             C.Visible = true;
         }
@@ -60,7 +62,7 @@ namespace CALMEREN
         public string GetQuote()
         {
             Random r = new Random();
-            var quote = quotes[r.Next(1, quotes.Length)];
+            var quote = quotes[r.Next(quotes.Length)];
             System.Console.WriteLine(quote);
             return quote;
         }
@@ -72,6 +74,7 @@ namespace CALMEREN
             DBConnection con = new DBConnection();
             con.GetDbConnection();
             List<Expense> AllExpenses = con.GetExpenses();
+            con.CloseDbConnection();
             for (int i = 0; i < AllExpenses.Count; i++)
             {
                 if(AllExpenses[i].Employee.ToUpper() == ZALTEREN.Properties.Settings.Default.FullName.ToUpper())
@@ -90,9 +93,10 @@ namespace CALMEREN
             DBConnection DB = new DBConnection();
             DB.GetDbConnection();
             List<Venues> venues = DB.GetAllCompletedAMCs();
+            DB.CloseDbConnection();
             for (int i = 0; i < venues.Count; i++)
             {
-                if(venues[i].LastDate == DateTime.Today)
+                if(venues[i].LastDate.Date == DateTime.Today)
                     if (venues[i].Tech.ToUpper() == ZALTEREN.Properties.Settings.Default.CurrentUser.ToUpper())
                         Cnt = Cnt + 1;
             }
@@ -104,11 +108,11 @@ namespace CALMEREN
             DBConnection DB = new DBConnection();
             DB.GetDbConnection();
             List<Venues> venues = DB.GetAllCompletedAMCs();
-
+            DB.CloseDbConnection();
             for (int i = 0; i < venues.Count; i++)
             {
                 DateTime date = Convert.ToDateTime(venues[i].LastDate);
-                if(date == DateTime.Today.AddDays(-8))
+                if(date >= DateTime.Today.AddDays(-7))
                     if (venues[i].Tech.ToUpper() == ZALTEREN.Properties.Settings.Default.CurrentUser.ToUpper())
                         Cnt = Cnt + 1;
             }

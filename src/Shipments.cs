@@ -214,16 +214,17 @@ namespace CALMEREN
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[3].Value.ToString()).ToString("u"),
                 Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[4].Value.ToString()).ToString("u"),
                 shipmentsGridView.Rows[SelectedRow].Cells[5].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
-                DBCon.CloseDbConnection();
 
-                if (updateShipmentResult)
-                    RefreshShipments();
+                if (!updateShipmentResult)
+                    MessageBox.Show("There was an error updating shipment, Contact your Admin ASAP", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
                 Console.WriteLine($"Error: {ex}");
                 MessageBox.Show("There was an error updating shipment, Contact your Admin ASAP", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            DBCon.CloseDbConnection();
+            RefreshShipments();
         }
 
         private void MarkAsInTransitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -244,19 +245,20 @@ namespace CALMEREN
             {
                 bool updateShipmentResult = DBCon.UpdateShipment(Convert.ToInt32(shipmentsGridView.Rows[SelectedRow].Cells[0].Value),
                 shipmentsGridView.Rows[SelectedRow].Cells[1].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[2].Value.ToString(),
-                Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[3].Value.ToString()).ToString("U"),
-                Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[4].Value.ToString()).ToString("U"),
+                Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[3].Value.ToString()).ToString("u"),
+                Convert.ToDateTime(shipmentsGridView.Rows[SelectedRow].Cells[4].Value.ToString()).ToString("u"),
                 shipmentsGridView.Rows[SelectedRow].Cells[5].Value.ToString(), shipmentsGridView.Rows[SelectedRow].Cells[6].Value.ToString());
-                DBCon.CloseDbConnection();
 
-                if (updateShipmentResult)
-                    RefreshShipments();
+                if (!updateShipmentResult)
+                    MessageBox.Show("There was an error updating shipment, Contact your Admin ASAP", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
                 Console.WriteLine($"Error: {ex}");
                 MessageBox.Show("There was an error updating shipment, Contact your Admin ASAP", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            DBCon.CloseDbConnection();
+            RefreshShipments();
         }
 
         private void BtnAddShipment_Click(object sender, EventArgs e)
@@ -290,6 +292,8 @@ namespace CALMEREN
                         shipDate, arrivalDate,
                         "SHIPPED", TrackingNumber, ZALTEREN.Properties.Settings.Default.CurrentUser, ZALTEREN.Properties.Settings.Default.CountryCode);
                         DBCon.CloseDbConnection();
+                        if (!addShipmentsResult)
+                            MessageBox.Show("There was an error trying to manually add shipment. Contact your admin.", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     catch
                     {
@@ -348,6 +352,8 @@ namespace CALMEREN
                         shipmentDate, shipmentArriveDate,
                         statusdelivery, shipmentTrackingNumber);
                         DBCon.CloseDbConnection();
+                        if (!updateShipmentResult)
+                            MessageBox.Show("There was an error trying to manually add shipment. Contact your admin.", "GALVIVIO Portal", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     catch
                     {

@@ -94,6 +94,7 @@ namespace CALMEREN
             m_dbcnn.GetDbConnection();
 
             List<DBConnection.Report> reportList = m_dbcnn.GetCallReports();
+            m_dbcnn.CloseDbConnection();
 
             weeklyVenueGridView.Rows.Clear();
 
@@ -186,7 +187,8 @@ namespace CALMEREN
 
             if (File.Exists("weeklystats.csv.bak"))
             {
-                File.Delete("weeklystats.csv");
+                File.Copy("weeklystats.csv.bak", "weeklystats.csv", true);
+                return;
             }
 
             File.WriteAllLines("weeklystats.csv", files);
@@ -244,6 +246,7 @@ namespace CALMEREN
                 catch (Exception ex)
                 {
                     Console.WriteLine(string.Format("~~> {0}", ex));
+                    MessageBox.Show("There was an error saving the weekly stats.\n\nContact your Administrator ASAP", "GALVIVIO PORTAL", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 CountStats();

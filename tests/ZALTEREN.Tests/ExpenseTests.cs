@@ -83,7 +83,7 @@ namespace ZALTEREN.Tests
             Assert.Contains("Vendor: SHELL", Messages.Single());
             Assert.Contains("Amount: $20.00", Messages.Single());
 
-            Messages = Run(() => Call(report, "expenseGridView_CellMouseDoubleClick", grid, DoubleClickOn(0)), Type("Fuel for the van"), OK);
+            Assert.Equal(0, Unclosed(() => Messages = Run(() => Call(report, "expenseGridView_CellMouseDoubleClick", grid, DoubleClickOn(0)), Type("Fuel for the van"), OK)));
             Assert.Equal(new[] { "Description has been updated for Expesnse ID# 2" }, Messages);
             Assert.Equal(new object[] { "Fuel for the van", "NO" }, Rows("SELECT description, NeedsDescription FROM Expenses WHERE ID = 2").Single());
             Assert.True(report.IsDisposed);
@@ -100,8 +100,11 @@ namespace ZALTEREN.Tests
             Assert.Equal(new[] { "YES", "NO" }, Rows("SELECT payback FROM Expenses WHERE ID IN (1, 3) ORDER BY ID").Select(r => (string)r[0]));
             Assert.Equal(Color.Green, grid.Rows[RowOf(grid, 3, "SHELL")].DefaultCellStyle.BackColor);
 
-            Messages = Run(() => RightClick(report, grid, "ARCO", "deleteExpense"), Yes, OK);
+            Assert.Equal(0, Unclosed(() => Run(() => RightClick(report, grid, "SHELL", "deleteExpense"), Yes, No)));
+            Icon icon = null;
+            Messages = Run(() => RightClick(report, grid, "ARCO", "deleteExpense"), Yes, form => { icon = Field<Icon>(form, "icon_image"); OK(form); });
             Assert.Equal(new[] { "Are you sure you want to delete 1 entrys?", "Expense has been deleted." }, Messages);
+            Assert.Equal(SystemIcons.Information, icon);
             Assert.Equal(new[] { "HILTON", "SHELL" }, Column(grid, 3));
             Assert.Equal("2", Value("SELECT COUNT(*) FROM Expenses"));
         }
@@ -114,6 +117,7 @@ namespace ZALTEREN.Tests
             ExpenseReport report = OpenReport("YES");
             DataGridView grid = Field<DataGridView>(report, "expenseGridView");
 
+            Assert.Equal(0, Unclosed(() => Run(() => RightClick(report, grid, "HILTON", "archiveMenu"), Yes, No)));
             Messages = Run(() => RightClick(report, grid, "HILTON", "archiveMenu"), Yes, Yes);
 
             Assert.Equal(2, Messages.Count);
@@ -125,6 +129,11 @@ namespace ZALTEREN.Tests
             Assert.Equal(new[] { "JOHN ROE", "HILTON", "CARD", "TRAVEL", "100.00", "JDOE", "YES", "a note" },
                 archived.Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value.ToString()));
             Assert.Equal(new DateTime(2026, 12, 3), ((DateTime)archived.Rows[0].Cells[0].Value).Date);
+
+            Sql("DELETE FROM Expenses WHERE vendor = 'ARCO'");
+            Messages = Run(() => RightClick(report, grid, "ARCO", "archiveMenu"), Yes, OK);
+            Assert.Equal("THERE WAS AN ERROR ARCHIVING ENTRY, PLEASE CONTACT YOUR ADMIN", Messages.Last());
+            Assert.Contains("ARCO", Column(grid, 3));
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALMEREN;
@@ -15,7 +17,8 @@ namespace ZALTEREN.Tests
             Sql("INSERT INTO Expenses (date, employee, vendor, type, description, amount, username, NeedsDescription) " +
                 "VALUES ('2026-12-01', 'JANE DOE', 'SHELL', 'CARD', '', 20, 'JDOE', 'YES')");
 
-            MainForm mf = LogIn("jdoe", "secret", OK);
+            MainForm mf = null;
+            Assert.Equal(0, Unclosed(() => mf = LogIn("jdoe", "secret", OK)));
 
             Assert.NotNull(mf);
             Assert.Equal(new[] { "You have 1 expenses that need description information." }, Messages);
@@ -26,6 +29,11 @@ namespace ZALTEREN.Tests
             Dashboard dashboard = mf.MdiChildren.OfType<Dashboard>().Single();
             Assert.Equal("Welcome, JANE DOE", dashboard.lblWelcome.Text);
             Assert.Contains(Field<Label>(dashboard, "lblQuote").Text, Dashboard.quotes);
+            TextWriter stdout = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            bool firstQuoteShows = Enumerable.Range(0, 20000).Any(i => dashboard.GetQuote() == Dashboard.quotes[0]);
+            Console.SetOut(stdout);
+            Assert.True(firstQuoteShows);
         }
 
         [Fact]

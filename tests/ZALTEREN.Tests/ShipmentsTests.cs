@@ -68,6 +68,15 @@ namespace ZALTEREN.Tests
             Assert.Equal(new object[] { "OTHER CHAIN", "FINAL TESTING" }, Rows("SELECT Chain, Status FROM Shipments WHERE VenueName = 'NEW BAR'").Single());
             Assert.Equal("FINAL TESTING", grid.Rows[RowOf(grid, 1, "NEW BAR")].Cells[5].Value);
 
+            Action<Form> tooLong = form =>
+            {
+                ((SystemTrackerAdd)form).txtVenue.Text = new string('B', 300);
+                Click(form, "btnOK");
+            };
+            Messages = Run(() => Click(shipments, "btnAddShipment"), tooLong, OK);
+            Messages.AddRange(Run(() => Click(shipments, "editShipmentToolStripMenuItem"), tooLong, OK));
+            Assert.Equal(Enumerable.Repeat("There was an error trying to manually add shipment. Contact your admin.", 2), Messages);
+
             Run(() => Click(shipments, "btnAddShipment"), form => form.DialogResult = DialogResult.Cancel);
             Assert.Equal("4", Value("SELECT COUNT(*) FROM Shipments WHERE CountryCode = 'US'"));
         }
@@ -96,6 +105,11 @@ namespace ZALTEREN.Tests
             Click(shipments, "markAsDeliveredToolStripMenuItem");
             Assert.Equal("DELIVERED", Value("SELECT Status FROM Shipments"));
             Assert.Equal(Color.LightGreen, Field<DataGridView>(shipments, "shipmentsGridView").Rows[0].DefaultCellStyle.BackColor);
+
+            Sql("DELETE FROM Shipments");
+            Messages = Run(() => Click(shipments, "markAsDeliveredToolStripMenuItem"), OK);
+            Assert.Equal(new[] { "There was an error updating shipment, Contact your Admin ASAP" }, Messages);
+            Assert.Empty(Column(Field<DataGridView>(shipments, "shipmentsGridView"), 1));
         }
 
         [Fact]

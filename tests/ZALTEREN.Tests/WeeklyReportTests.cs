@@ -35,7 +35,8 @@ namespace ZALTEREN.Tests
         [Fact]
         public void WeeklyReport_CallInIsSavedAndCounted()
         {
-            WeeklyReport weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
+            WeeklyReport weekly = null;
+            Assert.Equal(0, Unclosed(() => weekly = Open<WeeklyReport>(mf, "weeklyReportMenu")));
             Assert.Equal(6, File.ReadAllLines("weeklystats.csv").Length);
             Assert.Equal(Color.Orange, weekly.weeklyStatsGridView.Columns[today].DefaultCellStyle.BackColor);
             Click(mf, "weeklyReportMenu");
@@ -100,6 +101,23 @@ namespace ZALTEREN.Tests
             Assert.Equal("After Hours Calls (1):", weekly.weeklyStatsGridView.Rows[5].HeaderCell.Value);
             Click(weekly, "zeroOutToolStripMenuItem");
             Assert.Equal("0", stored());
+        }
+
+        [Fact]
+        public void WeeklyReport_AFailedSaveIsShownAndAMissingFileComesBackFromItsBackup()
+        {
+            File.WriteAllLines("weeklystats.csv", new[] { "Calls Out:,3,3,3,3,3,3,3", "Completed BRARETEC's:,0,0,0,0,0,0,0",
+                "Emails Sent:,0,0,0,0,0,0,0", "Trainings:,0,0,0,0,0,0,0", "Calls Received:,0,0,0,0,0,0,0" });
+            WeeklyReport weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
+
+            Messages = Run(() => Click(weekly, "button2"), OK);
+            Assert.Equal(new[] { "There was an error saving the weekly stats.\n\nContact your Administrator ASAP" }, Messages);
+
+            weekly.Close();
+            File.Delete("weeklystats.csv");
+            weekly = Open<WeeklyReport>(mf, "weeklyReportMenu");
+            Assert.Equal("Calls Out:,3,3,3,3,3,3,3", File.ReadAllLines("weeklystats.csv")[0]);
+            Assert.Equal(new[] { 3, 0 }, new[] { Stat(weekly, 0), Stat(weekly, 3) });
         }
     }
 }

@@ -33,6 +33,7 @@ namespace CALMEREN
             con.GetDbConnection();
 
             List<DBConnection.Expense> expenses = con.GetArchivedExpenses();
+            con.CloseDbConnection();
 
             for (int i = 0; i < expenses.Count; i++)
             {
@@ -48,7 +49,6 @@ namespace CALMEREN
             }
 
             archiveGridView.Sort(archiveGridView.Columns[0], ListSortDirection.Descending);
-            con.CloseDbConnection();
         }
 
         protected override void Dispose(bool disposing)

@@ -190,6 +190,7 @@ namespace CALMEREN
                         DBConnection con = new DBConnection();
                         con.GetDbConnection();
                         bool cnfrm = con.UpdateExpenseDescription(Convert.ToInt32(ExpenseID), ExpenseDescription);
+                        con.CloseDbConnection();
 
                         if (cnfrm)
                         {
@@ -343,6 +344,7 @@ namespace CALMEREN
                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if (result == DialogResult.No)
                         {
+                            con.CloseDbConnection();
                             return;
                         }
                     }
@@ -359,15 +361,15 @@ namespace CALMEREN
                                                     row.Cells[9].Value.ToString());
 
 
-                    if (cnfrm)
+                    if (cnfrm && con.ExpenseDelete(expenseID))
                     {
-                        con.ExpenseDelete(expenseID);
                         expenseGridView.Rows.Remove(row);
                     }
                     else
                     {
                         MessageBox.Show("THERE WAS AN ERROR ARCHIVING ENTRY, PLEASE CONTACT YOUR ADMIN", "GALVIVIO PORTAL",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        con.CloseDbConnection();
                         return;
                     }
                 }
@@ -386,6 +388,7 @@ namespace CALMEREN
                     DBConnection con = new DBConnection();
                     con.GetDbConnection();
                     bool cnfrm = con.UpdateExpenseNote(ExpenseID, ExpenseNote);
+                    con.CloseDbConnection();
                 }
         }
 
@@ -411,6 +414,7 @@ namespace CALMEREN
                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if (result == DialogResult.No)
                         {
+                            con.CloseDbConnection();
                             return;
                         }
                     }
@@ -422,13 +426,14 @@ namespace CALMEREN
                     if (cnfrm)
                     {
                         MessageBox.Show("Expense has been deleted.", "GALVIVIO PORTAL",
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
                         expenseGridView.Rows.Remove(row);
                     }
                     else
                     {
                         MessageBox.Show("THERE WAS AN ERROR ARCHIVING ENTRY, PLEASE CONTACT YOUR ADMIN", "GALVIVIO PORTAL",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        con.CloseDbConnection();
                         return;
                     }
                 }
